@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Data.OleDb;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+namespace talsatia.manage
+{
+	/// <summary>
+	/// Summary description for webtg_sohusq.
+	/// </summary>
+	public class webtg_sohusq : System.Web.UI.Page
+	{
+		protected System.Web.UI.WebControls.DropDownList sohutype;
+		protected System.Web.UI.WebControls.TextBox sohuwebwz;
+		protected System.Web.UI.WebControls.TextBox sohuwebname;
+		protected System.Web.UI.WebControls.TextBox sohukwords;
+		protected System.Web.UI.WebControls.TextBox sohuwebsm;
+		protected System.Web.UI.WebControls.TextBox sohukwordf;
+		protected System.Web.UI.WebControls.TextBox sohumulu;
+		protected System.Web.UI.WebControls.TextBox sohucity;
+		protected System.Web.UI.WebControls.Button Button;
+		private config obj=new config();
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// Put user code to initialize the page here
+			if(Session["myuid"]==null)
+				Response.Redirect("login.aspx");
+		}
+		private OleDbCommand mycommand;
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Button.Click += new System.EventHandler(this.Button_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+
+		private void Button_Click(object sender, System.EventArgs e)
+		{
+			if (this.Page.IsValid==true) 
+			{
+				obj.open();
+				mycommand=new OleDbCommand("InSert InTO [cswebtuig] (uid,sohutype,sohuwebwz,sohuwebname,sohukwords,sohuwebsm,sohukwordsf,sohumulu,sohucity,sendtime) values (?,?,?,?,?,?,?,?,?,?)", obj.myconn);
+				mycommand.Parameters.Add(new OleDbParameter("@uid",Session["myuid"].ToString()));
+				mycommand.Parameters.Add(new OleDbParameter("@sohutype",sohutype.SelectedItem.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohuwebwz",sohuwebwz.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohuwebname",sohuwebname.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohukwords",sohukwords.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohuwebsm",sohuwebsm.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohukwordsf",sohukwordf.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohumulu",sohumulu.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sohucity",sohucity.Text));
+				mycommand.Parameters.Add(new OleDbParameter("@sendtime",DateTime.Now.ToString()));
+				mycommand.ExecuteNonQuery();
+				mycommand.Dispose();
+				obj.myconn.Close();
+				obj.myconn.Dispose();
+				Response.Redirect("m_s.aspx");
+			}
+		}
+	}
+}
