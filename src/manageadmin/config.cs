@@ -1,0 +1,9 @@
+namespace talsatia.manageadmin
+{
+	/// <summary>
+	/// config: the shared connection of talsatia.manage.config.
+	/// </summary>
+	public class config : talsatia.manage.config
+	{
+	}
+}
