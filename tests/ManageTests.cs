@@ -64,13 +64,14 @@ namespace talsatia.Tests
 			SignedIn("lisi", "new12");
 		}
 
+		static readonly string[] controls = { "email", "sex", "age", "orgz", "orge", "usernamez", "usernamee", "govz", "gove", "shengz", "shenge", "cityz", "citye", "addressz", "addresse", "postnumber", "tel", "oicq", "fax" };
+		static readonly string[] values = { "ww@example.cn", "女", "30", "某公司", "Some Co", "王五", "Wang Wu", "中国", "China", "北京", "Beijing", "北京市", "Beijing City", "长安街1号", "1 Changan St", "100000", "010-12345678", "12345", "010-87654321" };
+
 		[Fact]
 		public void Profile_saves_every_field_and_opens_filled_from_the_row()
 		{
 			site.Rows("insert into csuser (uid,pass) values (?,?)", "wangwu", Site.Hash("secret"));
 			var browser = SignedIn("wangwu");
-			string[] controls = { "email", "sex", "age", "orgz", "orge", "usernamez", "usernamee", "govz", "gove", "shengz", "shenge", "cityz", "citye", "addressz", "addresse", "postnumber", "tel", "oicq", "fax" };
-			string[] values = { "ww@example.cn", "女", "30", "某公司", "Some Co", "王五", "Wang Wu", "中国", "China", "北京", "Beijing", "北京市", "Beijing City", "长安街1号", "1 Changan St", "100000", "010-12345678", "12345", "010-87654321" };
 			var saved = browser.Post("manage/zilxg.aspx", "btnSubmit", controls.Zip(values, (c, v) => c + "=" + v).ToArray());
 			Assert.EndsWith("/manage/xg_cg.aspx", saved.Location);
 			Assert.Equal(values, site.Rows("select email,sex,age,orgz,orge,namez,namee,govz,gove,shengz,shenge,cityz,citye,dizhiz,dizhie,postnumber,tel,oicq,fax from csuser where uid=?", "wangwu").Single());
@@ -86,8 +87,9 @@ namespace talsatia.Tests
 		{
 			site.Rows("insert into csuser (uid,pass,email) values (?,?,?)", "zhaoliu", Site.Hash("secret"), "zl@example.cn");
 			var browser = SignedIn("zhaoliu");
-			foreach (var field in new[] { "email=", "email=not-an-address", "age=thirty", "postnumber=1000" })
-				Assert.Null(browser.Post("manage/zilxg.aspx", "btnSubmit", field).Location);
+			var profile = controls.Zip(values, (c, v) => c + "=" + v);
+			foreach (var field in new[] { "email=", "email=not-an-address", "age=thirty", "postnumber=1000", "cityz=" + new string('城', 51) })
+				Assert.Null(browser.Post("manage/zilxg.aspx", "btnSubmit", profile.Concat(new[] { field }).ToArray()).Location);
 			Assert.Equal("zl@example.cn", site.Rows("select email from csuser where uid=?", "zhaoliu").Single()[0]);
 		}
 
