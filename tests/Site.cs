@@ -48,7 +48,7 @@ namespace talsatia.Tests
 			for (var until = DateTime.Now.AddMinutes(2); ; Thread.Sleep(500))
 				try
 				{
-					if (new Browser(this).Get("manage/login.aspx").Status == HttpStatusCode.OK)
+					if (new Browser(this).Get("manage/login.aspx").Status == HttpStatusCode.OK || DateTime.Now > until)
 						break;
 				}
 				catch (AggregateException) when (DateTime.Now < until) { }
