@@ -77,6 +77,7 @@ namespace talsatia.Tests
 			Assert.Equal(values, site.Rows("select email,sex,age,orgz,orge,namez,namee,govz,gove,shengz,shenge,cityz,citye,dizhiz,dizhie,postnumber,tel,oicq,fax from csuser where uid=?", "wangwu").Single());
 			var form = browser.Get("manage/zilxg.aspx");
 			Assert.Contains(">wangwu<", form.Html);
+			Assert.Contains("<option selected=\"selected\" value=\"女\">", form.Html);
 			var fields = form.Fields();
 			foreach (var i in Enumerable.Range(0, controls.Length).Where(i => controls[i] != "sex"))
 				Assert.Equal(values[i], fields[controls[i]]);

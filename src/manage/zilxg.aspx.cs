@@ -88,6 +88,7 @@ namespace talsatia.manage
 					{
 						showuid.Text			=rs["uid"].ToString();
 						email.Text			=rs["email"].ToString();
+						sex.SelectedIndex	=sex.Items.IndexOf(sex.Items.FindByText(rs["sex"].ToString()));
 						age.Text			=rs["age"].ToString();
 						orgz.Text			=rs["orgz"].ToString();
 						orge.Text			=rs["orge"].ToString();
