@@ -79,7 +79,7 @@ namespace talsatia.jiameng
 					{    myconn.Close();
 						
 						Session["jmadmin"]=userid.Text;
-						Session["jmadmin"]=userpwd.Text;
+						Session["jmadminpwd"]=userpwd.Text;
 						Response.Redirect("admin.aspx");
 						rs.Close();
 						mycommand.Dispose();
