@@ -49,10 +49,10 @@ namespace talsatia.jiameng
 		{
 			OleDbConnection myconn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Server.MapPath("zhaopin.mdb"));
 			myconn.Open();
-			string strConnection="select * from [user]";
-			OleDbDataAdapter mycommand = new OleDbDataAdapter(strConnection, myconn);
+			string strSql="select * from [user]";
+			OleDbDataAdapter myadapter = new OleDbDataAdapter(strSql, myconn);
 			DataSet ds = new DataSet();
-			mycommand.Fill(ds);
+			myadapter.Fill(ds);
 			usrGrid.DataSource = ds;
 			usrGrid.DataBind();
 			myconn.Close();

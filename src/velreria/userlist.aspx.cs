@@ -47,10 +47,10 @@ namespace talsatia.velreria
 		public void BindGrid()
 		{
 			obj.open();
-			string strConnection="select * from [csuser]";
-			OleDbDataAdapter mycommand = new OleDbDataAdapter(strConnection, obj.myconn);
+			string strSql="select * from [csuser]";
+			OleDbDataAdapter myadapter = new OleDbDataAdapter(strSql, obj.myconn);
 			DataSet ds = new DataSet();
-			mycommand.Fill(ds);
+			myadapter.Fill(ds);
 			usrGrid.DataSource = ds;
 			usrGrid.DataBind();
 			obj.myconn.Close();
