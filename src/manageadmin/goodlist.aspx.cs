@@ -58,7 +58,7 @@ namespace talsatia.manageadmin
 			mailGrid.DataSource = Ds1;
 			mailGrid.DataBind();
 #endregion
-#region 通配符个数
+#region 建站类
 			string sq4="select * from [csgood] where site Is Not Null";
 			OleDbDataAdapter Da4 = new OleDbDataAdapter(sq4,obj.myconn);
 			DataSet Ds4 = new DataSet();
